@@ -1,0 +1,7 @@
+namespace ValueVsReference
+{
+    public class ReferenceObject
+    {
+        public int i = 0;
+    }
+}

@@ -1,0 +1,7 @@
+namespace ValueVsReference
+{
+    public struct ValueObject
+    {
+        public int i;
+    }
+}
